@@ -241,15 +241,11 @@ public class HourlyLaborTypesManager: BusinessObjectManager {
 
     static HourlyLaborTypesManager() {
         s_businessObjectTypes = new Type[1] {Type.GetType("HourlyLaborTypes")};
-        BaanSqlQueryLayoutSpec bsqls_tsmdm025 = null;
         // The inrange filter on _index1 is inclusive at both ends: List("A", "C") returns every
         // code from A through C.
-        s_bsq_List = new BaanSqlQuerySpec("select tsmdm025.* from tsmdm025 where tsmdm025._index1 inrange {:FromHourlyLaborType} and {:ToHourlyLaborType}", "List", bsqls_tsmdm025, Type.GetType("HourlyLaborTypes"));
+        s_bsq_List = new BaanSqlQuerySpec("select tsmdm025.* from tsmdm025 where tsmdm025._index1 inrange {:FromHourlyLaborType} and {:ToHourlyLaborType}", "List", null, Type.GetType("HourlyLaborTypes"));
         s_bsq_List.setParameters(new BaanSqlQueryParameterSpec[2] {new BaanSqlQueryParameterSpec("FromHourlyLaborType", "string", "tsmdm025.chlt"), new BaanSqlQueryParameterSpec("ToHourlyLaborType", "string", "tsmdm025.chlt")});
-        // Both query specs are built with a null layout; resetting the variable keeps the second
-        // spec on that same null layout.
-        bsqls_tsmdm025 = null;
-        s_bsq_Show = new BaanSqlQuerySpec("select tsmdm025.* from tsmdm025 where tsmdm025.chlt = :ThisHourlyLaborType", "Show", bsqls_tsmdm025, Type.GetType("HourlyLaborTypes"));
+        s_bsq_Show = new BaanSqlQuerySpec("select tsmdm025.* from tsmdm025 where tsmdm025.chlt = :ThisHourlyLaborType", "Show", null, Type.GetType("HourlyLaborTypes"));
         s_bsq_Show.setParameters(new BaanSqlQueryParameterSpec[1] {new BaanSqlQueryParameterSpec("ThisHourlyLaborType", "string", "tsmdm025.chlt")});
     }
 }
