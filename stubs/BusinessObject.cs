@@ -7,8 +7,6 @@ using System.Globalization;
 
 namespace OpenWorld.Adapter.Boi {
     public class BusinessObject {
-        private static Dictionary<Type, string[]> s_names = new Dictionary<Type, string[]>();
-        private static Dictionary<Type, Type[]> s_dependencies = new Dictionary<Type, Type[]>();
         private static Dictionary<string, int> s_memberCounts = new Dictionary<string, int>();
         private static Dictionary<string, Dictionary<string, int>> s_tagMembers = new Dictionary<string, Dictionary<string, int>>();
         private object[] m_members;
@@ -52,12 +50,11 @@ namespace OpenWorld.Adapter.Boi {
             return m_members[member] != null;
         }
 
+        // Nothing here looks a type up by its names or dependencies, so these two keep nothing.
         protected static void setNames(Type type, string[] names) {
-            s_names[type] = names;
         }
 
         protected static void setDependencies(Type type, Type[] types) {
-            s_dependencies[type] = types;
         }
 
         protected static void initializeTypeInfo(string typeName, string tagName, int memberCount, int vectorCount, Type[] types, bool primal) {
